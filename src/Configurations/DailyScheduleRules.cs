@@ -1,8 +1,7 @@
 #region
 
 using System.ComponentModel;
-using TVAMS.BusinessServices;
-using TVAMS.Configurations.Editors;
+using BusinessRuleServices = TVAMS.BusinessServices.BusinessRuleServices;
 
 #endregion
 

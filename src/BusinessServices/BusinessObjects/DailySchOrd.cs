@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DataTranslationServices;
 using TVAMS.PresentationServices.ViewObjects;
-using TVAMS.DataTranslationServices.BusinessObjects;
 
 namespace TVAMS.BusinessServices.BusinessObjects
 {

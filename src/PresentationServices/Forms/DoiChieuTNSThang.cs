@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Threading;
 using TVAMS.DataTranslationServices.DT;

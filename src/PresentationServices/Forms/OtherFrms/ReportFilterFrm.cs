@@ -4,10 +4,7 @@ using DevExpress.XtraEditors;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.Forms.UserControls;
 using TVAMS.UTIL;
-using TVAMS.BusinessServices.Servicies;
 using System.Data;
-using DevExpress.XtraEditors.Repository;
-using WindowsFormsApplication1;
 using TVAMS.PresentationServices.Forms.Reports;
 using DevExpress.XtraReports.UI;
 using DataAccessServices;
@@ -316,7 +313,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                     dt.Rows[j]["TapeCode"].ToString() == dt1.Rows[row]["TapeCode"].ToString() &&
                     dt.Rows[j]["CUT"].ToString() == dt1.Rows[row]["CUT"].ToString(); j++)
                 {
-                    for (int k = 1; k < 31; k++)
+                    for (int k = 1; k <= 31; k++)
                     {
                         string date = "date" + k;
                         dt1.Rows[row][date] = dt1.Rows[row][date].ToString() + dt.Rows[j][date].ToString();
