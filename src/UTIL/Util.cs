@@ -110,16 +110,17 @@ namespace TVAMS.UTIL
             System.Reflection.PropertyInfo[] infos = obj1.GetType().GetProperties();
             string s1 = "";
             string s2 = "";
+            // Only the values that changed are listed, each side in property order.
             foreach (System.Reflection.PropertyInfo i in infos)
             {
                 object value1 = i.GetValue(obj1, null);
-                if (value1 != null) s1 = value1.ToString();
-
                 object value2 = i.GetValue(obj2, null);
-                if (value2 != null) s2 = value2.ToString();
+                if (Equals(value1, value2)) continue;
+                s1 += value1 + " ";
+                s2 += value2 + " ";
             }
 
-            return (s1 + " -> " + s2);
+            return (s1.Trim() + " -> " + s2.Trim());
         }
 
         public static string CallHelpProvider(string helpFile, string obj)
