@@ -73,7 +73,7 @@ namespace TVAMS.DataTranslationServices.DT
         public static DataSet GetCNPS(params object[] args)
         {
             return Get("cus.Name AS \"Customer\", cs.Code AS \"SectionCode\", pr.Name AS \"Product\", t.Name AS \"TapeName\", t.Code AS \"TapeCode\", sb.Name AS \"CUT\", " + Days,
-                "GROUP BY cus.Name, cs.Code, pr.Name, t.Name, t.Code, sb.Name, bs.ID ORDER BY 1, 2, 3, 4, 5, 6", args);
+                "GROUP BY cus.Name, cs.Code, pr.Name, t.Name, t.Code, sb.Name, bs.Code ORDER BY 1, 2, 3, 4, 5, 6, bs.Code", args);
         }
 
         private static DataSet Get(string select, string groupOrder, object[] args)

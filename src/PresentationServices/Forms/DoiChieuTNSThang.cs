@@ -991,6 +991,12 @@ namespace TVAMS.PresentationServices.Forms
                     _datasourceTNS.Rows[i]["isCheck"] = false;
                     _datasourceTNS.Rows[i]["Color"] = 0;
                 }
+                if (new[] { "Logo", "LGt", "LGc", "LGs" }.Contains(_datasourceTNS.Rows[i]["AdCode"].ToString().Trim()))
+                {
+                    _datasourceTNS.Rows[i]["Ghi Chú"] = "Lịch Popup";
+                    _datasourceTNS.Rows[i]["isCheck"] = "true";
+                    _datasourceTNS.Rows[i]["Color"] = 8;
+                }
                 _datasourceTNS.Rows[i]["Có Phát"] = false;
                 _datasourceTNS.Rows[i]["Đúng"] = false;
             }

@@ -50,7 +50,7 @@ namespace TVAMS.PresentationServices.Forms
 
         private void menuItem_DailySch_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("issue 5");
+            new DailySchFrm(this.dateEdit_WorkingDate.DateTime).Show(this);
         }
 
         private void menuItem_DailyScheduleRules_Click(object sender, EventArgs e)

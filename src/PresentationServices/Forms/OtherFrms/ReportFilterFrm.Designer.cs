@@ -261,7 +261,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             // groupControl_Filter
             // 
             this.groupControl_Filter.Location = new System.Drawing.Point(392, 44);
-            this.groupControl_Filter.Size = new System.Drawing.Size(420, 505);
+            this.groupControl_Filter.Size = new System.Drawing.Size(420, 530);
             this.groupControl_Filter.Text = "Điều kiện";
             this.groupControl_Filter.Controls.Add(this.labelControl_Date);
             this.groupControl_Filter.Controls.Add(this.dateEdit_FromDate);
@@ -468,7 +468,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             // 
             this.checkEdit_BlockList.Location = new System.Drawing.Point(10, 425);
             this.checkEdit_BlockList.Size = new System.Drawing.Size(110, 22);
-            this.checkEdit_BlockList.Text = "Danh sách block";
+            this.checkEdit_BlockList.Text = "Các block";
             this.checkEdit_BlockList.CheckedChanged += new System.EventHandler(this.checkEdit_BlockList_CheckedChanged);
             // 
             // listChooseObjCtrl_Blocks
@@ -505,21 +505,21 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             // 
             // simpleButton_OK
             // 
-            this.simpleButton_OK.Location = new System.Drawing.Point(626, 560);
+            this.simpleButton_OK.Location = new System.Drawing.Point(626, 590);
             this.simpleButton_OK.Size = new System.Drawing.Size(90, 28);
             this.simpleButton_OK.Text = "Xem báo biểu";
             this.simpleButton_OK.Click += new System.EventHandler(this.simpleButton_OK_Click);
             // 
             // simpleButton_Exit
             // 
-            this.simpleButton_Exit.Location = new System.Drawing.Point(722, 560);
+            this.simpleButton_Exit.Location = new System.Drawing.Point(722, 590);
             this.simpleButton_Exit.Size = new System.Drawing.Size(90, 28);
             this.simpleButton_Exit.Text = "Thoát";
             this.simpleButton_Exit.Click += new System.EventHandler(this.simpleButton_Exit_Click);
             // 
             // ReportFilterFrm
             // 
-            this.ClientSize = new System.Drawing.Size(824, 600);
+            this.ClientSize = new System.Drawing.Size(824, 630);
             this.Controls.Add(this.labelControl_Title);
             this.Controls.Add(this.groupControl_Reports);
             this.Controls.Add(this.groupControl_Filter);

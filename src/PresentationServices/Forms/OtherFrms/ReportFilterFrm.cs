@@ -186,12 +186,14 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                 }
                 dt1.Rows[row]["STT"] = count;
                 int j;
-                for (j = i + 1; j < dt.Rows.Count && dt.Rows[j]["Product"].ToString() == dt1.Rows[row]["Product"].ToString() &&
+                // The first row's own spots are counted too; its dates are already in the copy.
+                for (j = i; j < dt.Rows.Count && dt.Rows[j]["Product"].ToString() == dt1.Rows[row]["Product"].ToString() &&
                     dt.Rows[j]["TapeCode"].ToString() == dt1.Rows[row]["TapeCode"].ToString(); j++)
                 {                    
                     for (int l = 1; l <= 31; l++)
                     {
-                        dt1.Rows[row]["date" + l] = dt1.Rows[row]["date" + l].ToString() + dt.Rows[j]["date" + l].ToString();
+                        if (j > i)
+                            dt1.Rows[row]["date" + l] = dt1.Rows[row]["date" + l].ToString() + dt.Rows[j]["date" + l].ToString();
                         string b = dt.Rows[j]["date" + l].ToString();
                         int priortyNum = 0;
                         foreach (char c in b)
