@@ -73,6 +73,13 @@ namespace DevExpress.XtraGrid
             Grid.DataBindingComplete += (s, e) => HideMapped();
             Grid.RowPrePaint += (s, e) => (mainView as GridView)?.OnRowPrePaint(e.RowIndex);
             Grid.CellFormatting += (s, e) => (mainView as GridView)?.OnCellFormatting(e);
+            // A row-header click selects its row without moving CurrentRow; the focused row follows it.
+            Grid.MouseDown += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    Grid.CurrentCell = Grid.Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            };
         }
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();

@@ -1,10 +1,15 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.BusinessServices.UCController;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
+using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.UIController;
 using TVAMS.PresentationServices.ViewObjects;
 using Xunit;
@@ -169,6 +174,53 @@ namespace TVAMS.Tests
             Assert.All(rows, a => Assert.Equal("admin", a.User));
             Assert.All(rows, a => Assert.Equal("CustomerGroup", a.Object));
             Assert.Equal("Old -> New", rows[1].Description);
+        }
+
+        private static T[] Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(Find<T>(c))).ToArray();
+        }
+
+        /// <summary>
+        /// The product category list as the main window and the chooser build it.
+        /// </summary>
+        private static ListFrm ProductCategoryList()
+        {
+            UIListCtrl list = new UIListCtrl(new UCManageProductCategoryCtrl(), typeof(ProductCategoryModel), "ProductCategory.xml");
+            return new ListFrm("Nhóm sản phẩm", list, new UIDetailCtrl(list.UCCtrl));
+        }
+
+        [Fact]
+        public void ReopenedListKeepsOneSearchBoxPerField()
+        {
+            ListFrm frm = ProductCategoryList();
+            frm.Load += (s, e) => frm.BeginInvoke(new Action(frm.Close));
+            for (int i = 0; i < 3; i++)
+                frm.ShowDialog();
+            Assert.Equal(new UIListCtrl(new UCManageProductCategoryCtrl(), typeof(ProductCategoryModel), "ProductCategory.xml").GetSearchFilters().Count, Find<TextBox>(frm).Length);
+        }
+
+        [Fact]
+        public void ChooserTakesTheRowChosenByItsRowHeader()
+        {
+            foreach (string code in new[] { "RH1", "RH2" })
+                Assert.True(new UCManageProductCategoryCtrl().Add(new ProductCategoryDTO { ID = Guid.NewGuid(), Code = code, Name = code }));
+            ListFrm frm = ProductCategoryList();
+            frm.ChooseMode = true;
+            Guid chosen = Guid.Empty;
+            frm.Shown += (s, e) =>
+            {
+                DataGridView grid = Find<DataGridView>(frm).Single();
+                int last = grid.Rows.Count - 1;
+                Rectangle header = grid.GetCellDisplayRectangle(-1, last, false);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + header.Height / 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+                chosen = ((ObjectModel)grid.Rows[last].DataBoundItem).GetID();
+                Find<SimpleButton>(frm).Single(b => b.Text == "Chọn").PerformClick();
+            };
+            Assert.Equal(DialogResult.OK, frm.ShowDialog());
+            Assert.Equal(chosen, frm.SelectedModel.GetID());
         }
     }
 }

@@ -32,7 +32,14 @@ namespace TVAMS.PresentationServices.Forms
         {
             DoiChieuTNSThang.StartDate = DateTimeUtil.GetFirstDateOfMonth(this.dateEdit_WorkingDate.DateTime).ToString("yyyy-MM-dd");
             DoiChieuTNSThang.EndDate = this.dateEdit_WorkingDate.DateTime.GetLastDateOfMonth().ToString("yyyy-MM-dd");
-            new DoiChieuTNSThang().Show();
+            try
+            {
+                new DoiChieuTNSThang().Show();
+            }
+            catch (ObjectDisposedException)
+            {
+                // Load closes the form when no report is read (Cancel, or a file it cannot read).
+            }
         }
 
         private void menuItem_ImportBook_Click(object sender, EventArgs e)

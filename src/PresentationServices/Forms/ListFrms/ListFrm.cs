@@ -47,6 +47,10 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
 
         private void ListFrm_Load(object sender, EventArgs e)
         {
+            this.gridControl1.DataSource = _listCtrl.GetList(null);
+            // A list shown again with ShowDialog loads again; its search boxes are made only once.
+            if (_filters != null)
+                return;
             _filters = _listCtrl.GetSearchFilters();
             foreach (SearchFilter filter in _filters)
             {
@@ -57,7 +61,6 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
                 this.flowLayoutPanel_Search.Controls.Add(box);
             }
             this.flowLayoutPanel_Search.Controls.Add(this.simpleButton_Search);
-            this.gridControl1.DataSource = _listCtrl.GetList(null);
         }
 
         private void simpleButton_Search_Click(object sender, EventArgs e)
