@@ -197,7 +197,8 @@ namespace TVAMS.Tests
             frm.Load += (s, e) => frm.BeginInvoke(new Action(frm.Close));
             for (int i = 0; i < 3; i++)
                 frm.ShowDialog();
-            Assert.Equal(new UIListCtrl(new UCManageProductCategoryCtrl(), typeof(ProductCategoryModel), "ProductCategory.xml").GetSearchFilters().Count, Find<TextBox>(frm).Length);
+            // ProductCategory.xml searches by Mã and Tên.
+            Assert.Equal(2, Find<TextBox>(frm).Length);
         }
 
         [Fact]
