@@ -73,6 +73,27 @@ namespace TVAMS.Tests
         }
 
         [Fact]
+        public void EmptyReportLeavesEachSpotUnmatched()
+        {
+            new TestBooking("J1M", Month.AddMonths(1), "TT19").Spot(Month.AddMonths(1).AddDays(4), "A", 1);
+            string path = Path.Combine(Path.GetTempPath(), "tns-j1-empty.xls");
+            WriteSheet(path);
+
+            DoiChieuTNSThang.StartDate = "2030-04-01";
+            DoiChieuTNSThang.EndDate = "2030-04-30";
+            using (DoiChieuTNSThang form = new DoiChieuTNSThang())
+            {
+                Call(form, "CreateSpotOrds");
+                Assert.True((bool)Call(form, "ReadFromExcel", path, Channel));
+                foreach (string pass in new[] { "Compare", "checkAcodeNA", "checkCampaignAdcode", "checkAdtypeQC", "checkAcodeNAAgain" })
+                    Call(form, pass);
+                DataRow spot = ((DataSet)Field(form, "_datasourceTVAMS")).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(0, spot["Color"]);
+                Assert.Equal("Không có trong lịch TNS", spot["Ghi Chú"]);
+            }
+        }
+
+        [Fact]
         public void EmptyRangeGivesEmptySchedule()
         {
             DoiChieuTNSThang.StartDate = DoiChieuTNSThang.EndDate = "";

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using TVAMS.BusinessServices.UCController;
@@ -57,7 +58,8 @@ namespace TVAMS.Tests
             TestData.Insert("PriorityPolicyDetail", "Code, Name, Position, Percentage", "PPIB", "Ưu tiên Z", "Z", 20m);
             string file = Sheet("IB", "dkib", "cutIB|A|AZ|A", "NOCUT|A");
 
-            string msg = Import(file);
+            string msg = "";
+            Assert.True(new UCImportBookCtrl().Import(file, ref msg));
 
             var spots = TestData.Table(@"SELECT sp.BookDate, sp.Position, sp.Ord, sp.Amount, sp.PriorityAmount, sl.SubBlockID, sl.SlotDate, b.SpotCount
                 FROM Spot sp JOIN Slot sl ON sl.ID = sp.SlotID JOIN BookScheduler b ON b.ID = sp.BookScheudlerID
@@ -65,9 +67,9 @@ namespace TVAMS.Tests
                 .Select(r => string.Join(",", r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("dd") : v.ToString()))).ToArray();
             string rest = "," + tb.SubBlock;
             Assert.Equal(new[] { "01,A,2,1000000.00,0.00" + rest + ",01,3", "02,A,1,1000000.00,0.00" + rest + ",02,3",
-                "02,A,2,1000000.00,200000.00" + rest + ",02,3" }, spots);
-            foreach (int d in new[] { 1, 2, 2 })
-                Assert.Contains($"spot [CUT: CUTIB, ngày: {Month.AddDays(d - 1):dd/MM/yyyy}, vị trí: A: --> Nhập thành công.", msg);
+                "02,Z,2,1000000.00,200000.00" + rest + ",02,3" }, spots);
+            foreach (var d in new[] { (1, 'A'), (2, 'A'), (2, 'Z') })
+                Assert.Contains($"spot [CUT: CUTIB, ngày: {Month.AddDays(d.Item1 - 1):dd/MM/yyyy}, vị trí: {d.Item2}: --> Nhập thành công.", msg);
             Assert.Contains($"CUT: CUTIB không cho phép book vào ngày {Month.AddDays(2):dd/MM/yyyy}", msg);
             Assert.Contains("không tồn tại CUT: NOCUT", msg);
             Assert.EndsWith("--- Tổng kết: nhập được 3 thành công, bị lỗi 2", msg.TrimEnd());
@@ -84,10 +86,25 @@ namespace TVAMS.Tests
         }
 
         [Fact]
-        public void UnknownSectionStopsTheImport()
+        public void UnknownSectionOrNoMonthStopsTheImport()
         {
             new TestBooking("IBX", Month);
             Assert.StartsWith("Không tìm thấy điều khoản [NOSUCH]", Import(Sheet("IBX", "nosuch", "CUTIBX|A")));
+
+            string file = Sheet("IBX", "dkibx", "CUTIBX|A");
+            IWorkbook book;
+            using (FileStream fs = File.OpenRead(file))
+                book = new HSSFWorkbook(fs);
+            book.GetSheetAt(0).GetRow(0).GetCell(3).SetBlank();
+            using (FileStream fs = File.Create(file))
+                book.Write(fs);
+            // The import's "Vui lòng điền lại ngày tháng book" box is closed as soon as it shows.
+            using (Timer timer = new Timer { Interval = 300, Enabled = true })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                string msg = "";
+                Assert.False(new UCImportBookCtrl().Import(file, ref msg));
+            }
             Assert.Equal(0, TestData.Table("SELECT ID FROM BookScheduler WHERE Code LIKE 'KHIBX%'").Rows.Count);
         }
     }

@@ -27,6 +27,10 @@ namespace TVAMS.Tests
             Assert.Equal(File.ReadAllBytes(file), data);
             Assert.Equal(new Size(7, 5), Util.FromBinaryToImage(data).Size);
 
+            object one = 1, two = 2;
+            Util.Swap(ref one, ref two);
+            Assert.Equal(new object[] { 2, 1 }, new[] { one, two });
+
             Assert.Equal(Global.Global.HelpFiles + "\\Help.chm", Util.CallHelpProvider("other.chm", "topic"));
         }
     }

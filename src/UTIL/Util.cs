@@ -53,8 +53,8 @@ namespace TVAMS.UTIL
 
         public static Image ResizeImage(string filePath, Size size)
         {
-            Bitmap img = new Bitmap(filePath);
-            return ResizeImage(img, size);
+            using (Bitmap img = new Bitmap(filePath))
+                return ResizeImage(img, size);
         }
 
         public static string ToMoneyFormat(int money)
@@ -90,14 +90,14 @@ namespace TVAMS.UTIL
 
         public static Image FromBinaryToImage(byte[] data)
         {
-            using (MemoryStream memStream = new MemoryStream(data, 0, data.Length))
-            {
-                memStream.Write(data, 0, data.Length);
-                return Image.FromStream(memStream, true);
-            }
+            // The stream stays open for the image, which reads it for as long as it lives.
+            MemoryStream memStream = new MemoryStream(data, 0, data.Length);
+            memStream.Write(data, 0, data.Length);
+            memStream.Position = 0;
+            return Image.FromStream(memStream, true);
         }
 
-        public static void Swap(object obj1, object obj2)
+        public static void Swap(ref object obj1, ref object obj2)
         {
             object buff = obj1;
             obj1 = obj2;

@@ -34,14 +34,14 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     DailySchedulerOrderModel dsc = new DailySchedulerOrderModel();
                     if (table[i] == null)
                     {
-                        Console.WriteLine("Row {i} is null. Skipping.");
+                        Console.WriteLine($"Row {i} is null. Skipping.");
                         continue;
                     }
 
                     int rowLength = table[i].Length;
-                    Console.WriteLine("Row {i} length: {rowLength}");
+                    Console.WriteLine($"Row {i} length: {rowLength}");
 
-                    if (rowLength > 0)
+                    if (rowLength > 1)
                     {
                         DateTime date1 = DBToVarConverter.ToDateTime(table[i][0]);
                         DateTime date2 = DBToVarConverter.ToDateTime(table[i][1]);
@@ -211,9 +211,9 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     }
                     list.Add(dsc);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    Console.WriteLine("Error processing row {i}: {ex.Message}");
+                    Console.WriteLine($"Error processing row {i}: {ex.Message}");
                 }
             }
             return list;

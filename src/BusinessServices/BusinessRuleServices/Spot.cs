@@ -1,7 +1,8 @@
 namespace TVAMS.BusinessServices.BusinessRuleServices
 {
     /// <summary>
-    /// Position of a spot in its CUT; PosA is the plain position 'A'.
+    /// Position of a spot in its CUT; PosA is the plain position 'A', and PosA + n the character n
+    /// after it.
     /// </summary>
     public enum SpotPos
     {

@@ -33,12 +33,13 @@ namespace TVAMS.BusinessServices.UCController
             Application xlApp = new Application();
             Workbook xlWorkBook = null;
             bool success = false;
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
             success = true;
             try
             {
                 // The culture is set to en-US before the workbook is opened, so that Excel values
-                // are converted in that culture.
+                // are converted in that culture; the caller's culture is put back when Excel quits.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 // The workbook is opened read-only (third argument true).
                 xlWorkBook = xlApp.Workbooks.Open(filePath, 0, true, 5, "", "", true, XlPlatform.xlWindows, "\t", false, false, 0,
@@ -50,6 +51,8 @@ namespace TVAMS.BusinessServices.UCController
             {
                 success = false;
                 System.Windows.Forms.MessageBox.Show("Không mở được file: " + ex.ToString());
+                xlApp.Quit();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 return false;
             }
 
@@ -61,6 +64,11 @@ namespace TVAMS.BusinessServices.UCController
             }
             catch (Exception ex)
             {
+                msg = "Không đọc được sheet của file: " + ex.Message;
+                xlWorkBook.Close();
+                xlApp.Quit();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                return false;
             }
 
 
@@ -89,8 +97,8 @@ namespace TVAMS.BusinessServices.UCController
                     DateTime validToDate = DateTime.Today;
                     try
                     {
-                        // A non-numeric or out-of-range year or month lands in the catch below;
-                        // days then stays 0 and the dates stay at today.
+                        // A non-numeric or out-of-range year or month lands in the catch below,
+                        // which stops the import before anything is saved.
                         days = DateTime.DaysInMonth(int.Parse(year), int.Parse(month));
                         validFrom = new DateTime(int.Parse(year), int.Parse(month), 1);
                         validToDate = validFrom.GetLastDateOfMonth();
@@ -98,6 +106,7 @@ namespace TVAMS.BusinessServices.UCController
                     catch (Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show("Vui lòng điền lại ngày tháng book");
+                        return false;
                     }
 
                     // Contract rule
@@ -263,7 +272,7 @@ namespace TVAMS.BusinessServices.UCController
                             {
                                 foreach (char c in pos)
                                 {
-                                    SpotPos p = SpotPos.PosA;
+                                    SpotPos p = SpotPos.PosA + (c - 'A');
                                     if (c != 'A' && string.IsNullOrEmpty(pos))
                                     {
                                         pos = c.ToString();
@@ -317,11 +326,11 @@ namespace TVAMS.BusinessServices.UCController
                                         // has no slot on that date.
                                         if (!allowBook)
                                         {
-                                            sbMsg.AppendLine(string.Format("không tồn tại CUT: {0}", cut));
+                                            sbMsg.AppendLine(msg = string.Format("không tồn tại CUT: {0}", cut));
                                         }
                                         else
                                         {
-                                            sbMsg.AppendLine(string.Format("CUT: {0} không cho phép book vào ngày {1:dd/MM/yyyy}", cut, date));
+                                            sbMsg.AppendLine(msg = string.Format("CUT: {0} không cho phép book vào ngày {1:dd/MM/yyyy}", cut, date));
                                         }
                                         sbMsg.AppendLine(string.Format("\r\nspot [CUT: {0}, ngày: {1:dd/MM/yyyy}, vị trí: {2}]: Lỗi: {3}.", cut, date, Spot.PostionToChar(p), msg));
                                         spot_error++;
@@ -330,19 +339,25 @@ namespace TVAMS.BusinessServices.UCController
                             }
                         }
                     }
-                    // The summary line comes last; msg is replaced by the full report only when no
-                    // exception occurred.
+                    // The summary line comes last; on an exception msg tells its cause instead.
                     sbMsg.AppendLine(String.Format("--- Tổng kết: nhập được {0} thành công, bị lỗi {1}", spot_ok, spot_error));
                     msg = sbMsg.ToString();
 
                 }
                 catch (Exception ex)
                 {
+                    success = false;
+                    msg = "Lỗi khi nhập lịch book: " + ex.Message;
+                }
+                finally
+                {
+                    xlWorkBook.Close();
+                    xlApp.Quit();
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 }
             }
 
-            xlWorkBook.Close();
-            return false;
+            return success;
         }
     }
 }

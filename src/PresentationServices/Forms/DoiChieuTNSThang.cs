@@ -76,14 +76,15 @@ namespace TVAMS.PresentationServices.Forms
                     gridControl1.DataSource = _datasourceTVAMS.Tables[0];
                     lblPleaseWait.Visible = false;
 
-                    // The culture is restored only on success. The failure paths close the form
-                    // instead.
+                    // The culture is restored once the passes are done, or before a failed read
+                    // closes the form.
                     Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(langue);
                     gridView1.ViewCaption = "Danh Sách Lịch TVAMS (" + _datasourceTVAMS.Tables[0].Rows.Count + " Spot) ";
                     gridView2.ViewCaption = "Danh Sách Lịch TNS (" + _datasourceTNS.Rows.Count + " Spot) ";
                 }
                 else
                 {
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(langue);
                     Close();
                 }
             }
@@ -96,8 +97,8 @@ namespace TVAMS.PresentationServices.Forms
         private void Compare()
         {
 
-            // If either side is empty, no schedule row gets a Colour here.
-            if (_datasourceTNS.Rows.Count > 0 && _datasourceTVAMS.Tables[0].Rows.Count > 0)
+            // With no broadcast rows every schedule row stays unmatched (colour 0) or pop-up.
+            if (_datasourceTVAMS.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < _datasourceTVAMS.Tables[0].Rows.Count; i++)
                 {
@@ -321,6 +322,7 @@ namespace TVAMS.PresentationServices.Forms
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Không mở được file" + ex.Message);
+                excelApp.Quit();
                 return false;
             }
             Excel.Worksheet ws = (Excel.Worksheet)wb.ActiveSheet;
@@ -400,8 +402,7 @@ namespace TVAMS.PresentationServices.Forms
                 return false;
             }
 
-            // Excel is quit on both the success path and the read-failure path. The workbook is
-            // closed only on success.
+            // Excel is quit on every path. The workbook is closed only on success.
             wb.Close();
             excelApp.Quit();
             return true;
@@ -677,7 +678,7 @@ namespace TVAMS.PresentationServices.Forms
             try
             {
                 SaveFileDialog dialog = new SaveFileDialog();
-                dialog.InitialDirectory = Convert.ToString(Environment.SpecialFolder.Personal);
+                dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 dialog.Filter = "Tập Tin mở rộng (*.xls)|*.xlsx|All Files (*.*)|*.*";
                 dialog.FilterIndex = 1;
                 dialog.FileName = "Danh-sach-lich-tns.xls";
@@ -698,7 +699,7 @@ namespace TVAMS.PresentationServices.Forms
             try
             {
                 SaveFileDialog dialog = new SaveFileDialog();
-                dialog.InitialDirectory = Convert.ToString(Environment.SpecialFolder.Personal);
+                dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 dialog.Filter = "Tập Tin mở rộng (*.xls)|*.xlsx|All Files (*.*)|*.*";
                 dialog.FilterIndex = 1;
                 dialog.FileName = "Danh-sach-lich-tvams.xls";
@@ -894,11 +895,8 @@ namespace TVAMS.PresentationServices.Forms
                                             _datasourceTNS.Rows[j]["Ghi Chú"] = "Sai Duration (Adcode N/A)";
                                             _datasourceTVAMS.Tables[0].Rows[i]["Ghi Chú"] = "Sai Duration (Adcode N/A)";
 
-                                            // In this pass a wrong duration is recorded with
-                                            // colour 4, not 6, so the row is shown in the Adcode
-                                            // colour.
-                                            _datasourceTNS.Rows[j]["Color"] = 4;
-                                            _datasourceTVAMS.Tables[0].Rows[i]["Color"] = 4;
+                                            _datasourceTNS.Rows[j]["Color"] = 6;
+                                            _datasourceTVAMS.Tables[0].Rows[i]["Color"] = 6;
                                             break;
                                         }
                                     }
