@@ -20,7 +20,7 @@ namespace TVAMS.Tests
 
         /// <summary>
         /// Books one spot per kind of row on the channel, makes a TNS sheet for them and runs the
-        /// form's passes in the order its Load runs them.
+        /// form's passes.
         /// </summary>
         [Fact]
         public void PassesColourEachKindOfRow()
@@ -51,10 +51,7 @@ namespace TVAMS.Tests
             DoiChieuTNSThang.EndDate = "2030-03-31";
             using (DoiChieuTNSThang form = new DoiChieuTNSThang())
             {
-                Call(form, "CreateSpotOrds");
-                Assert.True((bool)Call(form, "ReadFromExcel", path, Channel));
-                foreach (string pass in new[] { "Compare", "checkAcodeNA", "checkCampaignAdcode", "checkAdtypeQC", "checkAcodeNAAgain" })
-                    Call(form, pass);
+                ReadAndCompare(form, path);
 
                 for (int run = 0; run < 2; run++) // the passes, then Refresh: the same colours
                 {
@@ -83,10 +80,7 @@ namespace TVAMS.Tests
             DoiChieuTNSThang.EndDate = "2030-04-30";
             using (DoiChieuTNSThang form = new DoiChieuTNSThang())
             {
-                Call(form, "CreateSpotOrds");
-                Assert.True((bool)Call(form, "ReadFromExcel", path, Channel));
-                foreach (string pass in new[] { "Compare", "checkAcodeNA", "checkCampaignAdcode", "checkAdtypeQC", "checkAcodeNAAgain" })
-                    Call(form, pass);
+                ReadAndCompare(form, path);
                 DataRow spot = ((DataSet)Field(form, "_datasourceTVAMS")).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal(0, spot["Color"]);
                 Assert.Equal("Không có trong lịch TNS", spot["Ghi Chú"]);
@@ -99,6 +93,17 @@ namespace TVAMS.Tests
             DoiChieuTNSThang.StartDate = DoiChieuTNSThang.EndDate = "";
             using (DoiChieuTNSThang form = new DoiChieuTNSThang())
                 Assert.Equal(0, ((DataSet)Field(form, "_datasourceTVAMS")).Tables[0].Rows.Count);
+        }
+
+        /// <summary>
+        /// Reads the TNS sheet and runs the form's passes in the order its Load runs them.
+        /// </summary>
+        private static void ReadAndCompare(DoiChieuTNSThang form, string path)
+        {
+            Call(form, "CreateSpotOrds");
+            Assert.True((bool)Call(form, "ReadFromExcel", path, Channel));
+            foreach (string pass in new[] { "Compare", "checkAcodeNA", "checkCampaignAdcode", "checkAdtypeQC", "checkAcodeNAAgain" })
+                Call(form, pass);
         }
 
         private static object Call(object form, string method, params object[] args)
