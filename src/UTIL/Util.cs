@@ -25,7 +25,7 @@ namespace TVAMS.UTIL
         {
             // 1 gives "A" and 26 gives "Z". There is no range check, so 27 gives "[" and 0 gives
             // "@".
-            return ((char)((int)'A' + number - 1)).ToString();
+            return ((char)('A' + number - 1)).ToString();
         }
 
         /// <summary>
@@ -40,15 +40,15 @@ namespace TVAMS.UTIL
             int destWidth = size.Width;
             int destHeight = size.Height;
 
-            Bitmap b = new System.Drawing.Bitmap(destWidth, destHeight);
-            Graphics g = Graphics.FromImage((Image)b);
+            Bitmap b = new Bitmap(destWidth, destHeight);
+            Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
 
             // The caller owns the new bitmap. The source image is not disposed.
-            return (Image)b;
+            return b;
         }
 
         public static Image ResizeImage(string filePath, Size size)
