@@ -32,10 +32,9 @@ namespace TVAMS.BusinessServices.UCController
 
             Application xlApp = new Application();
             Workbook xlWorkBook = null;
-            bool success = false;
+            bool success = true;
             CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
-            success = true;
             try
             {
                 // The culture is set to en-US before the workbook is opened, so that Excel values
@@ -84,13 +83,13 @@ namespace TVAMS.BusinessServices.UCController
 
                     // Row 1: A1 is the channel code, B1 the booking code, C1 the year and D1 the
                     // month. Interop arrays are 1-based, so GetValue(1, n) reads column n.
-                    Range cellValueRange = xlWorkSheet.get_Range("A1", "f1");
-                    Array booknames = (Array)cellValueRange.Cells.Value;
+                    Range cellHeaderRange = xlWorkSheet.get_Range("A1", "f1");
+                    Array headerValues = (Array)cellHeaderRange.Cells.Value;
 
-                    string code = Convert.ToString(booknames.GetValue(1, 2));
-                    string chanelCode = Convert.ToString(booknames.GetValue(1, 1));
-                    string month = Convert.ToString(booknames.GetValue(1, 4));
-                    string year = Convert.ToString(booknames.GetValue(1, 3));
+                    string code = Convert.ToString(headerValues.GetValue(1, 2));
+                    string chanelCode = Convert.ToString(headerValues.GetValue(1, 1));
+                    string month = Convert.ToString(headerValues.GetValue(1, 4));
+                    string year = Convert.ToString(headerValues.GetValue(1, 3));
 
                     int days = 0;
                     DateTime validFrom = DateTime.Today;
@@ -110,31 +109,31 @@ namespace TVAMS.BusinessServices.UCController
                     }
 
                     // Contract rule
-                    Range cellCodeRange = xlWorkSheet.get_Range("A2", "B2");
-                    Array pgmsCode = (Array)cellCodeRange.Cells.Value;
+                    Range cellSectionRange = xlWorkSheet.get_Range("A2", "B2");
+                    Array sectionValues = (Array)cellSectionRange.Cells.Value;
 
                     // Row 2: B2 holds the contract section code; the value is upper-cased before
                     // the lookup.
-                    string strA2 = Convert.ToString(pgmsCode.GetValue(1, 1)).ToUpper();
-                    string strB2 = Convert.ToString(pgmsCode.GetValue(1, 2)).ToUpper();
+                    string strA2 = Convert.ToString(sectionValues.GetValue(1, 1)).ToUpper();
+                    string strB2 = Convert.ToString(sectionValues.GetValue(1, 2)).ToUpper();
 
                     //cell value A3 - 
-                    Range cellValueContractRange = xlWorkSheet.get_Range("A3", "E3");
-                    Array pgmsValues = (Array)cellValueContractRange.Cells.Value;
+                    Range cellTapeRange = xlWorkSheet.get_Range("A3", "E3");
+                    Array tapeValues = (Array)cellTapeRange.Cells.Value;
 
                     // Row 3: A3 holds the tape code, also upper-cased.
-                    string strA3 = Convert.ToString(pgmsValues.GetValue(1, 1)).ToUpper();
+                    string strA3 = Convert.ToString(tapeValues.GetValue(1, 1)).ToUpper();
 
                     // The chain is checked in order: section, then contract, then customer, then
                     // tape, then channel. The first missing item stops the import with its own
                     // message.
-                    ContractSectionDTO contractSession = ContractSection.GetContractSectionByCode(strB2);
-                    if (contractSession == null)
+                    ContractSectionDTO contractSection = ContractSection.GetContractSectionByCode(strB2);
+                    if (contractSection == null)
                     {
                         msg = string.Format("Không tìm thấy điều khoản [{0}] trong hệ thống, vui lòng kiểm tra lại dữ liệu import phần Contract Rule", strB2);
                         return false;
                     }
-                    ContractDTO contract = Contract.GetContractByID(contractSession.ContractID);
+                    ContractDTO contract = Contract.GetContractByID(contractSection.ContractID);
                     if (contract == null)
                     {
                         msg = string.Format("Điều khoản [{0}] không thuộc bất cứ hợp đồng nào trong hệ thống", strB2);
@@ -170,7 +169,7 @@ namespace TVAMS.BusinessServices.UCController
                         msg = string.Format("Lịch book [{0}] đã tồn tại trong hệ thống, để book lại bạn vui lòng xóa lịch đang có hiện tại trong hệ thống ra", bookCode);
                         return false;
                     }
-                    AppUserDTO appUser = (AppUserDTO)AppUser.GetUserByUserName(TVAMSContext.GetCurrentUsername());
+                    AppUserDTO appUser = AppUser.GetUserByUserName(TVAMSContext.GetCurrentUsername());
                     if (appUser == null)
                     {
                         msg = string.Format("Người dùng [{0}] không tồn tại trong hệ thống", TVAMSContext.GetCurrentUsername());
@@ -183,7 +182,7 @@ namespace TVAMS.BusinessServices.UCController
                     book.ID = Guid.NewGuid();
                     book.ChanelID = chan.ID;
                     book.TapeID = tape.ID;
-                    book.ContractSectionID = contractSession.ID;
+                    book.ContractSectionID = contractSection.ID;
                     book.ContractID = contract.ID;
                     book.Code = bookCode;
                     book.RegisterDate = TVAMSContext.GetToday();
@@ -242,13 +241,13 @@ namespace TVAMS.BusinessServices.UCController
                     {
                         Range xlRange = xlWorkSheet.get_Range(strCharac + row.ToString(), strEndCharac + row.ToString());
 
-                        Array pgms = (Array)xlRange.Cells.Value;
+                        Array rowValues = (Array)xlRange.Cells.Value;
 
 
 
                         // Column A of each row holds the CUT name; a CUT with no matching SubBlock
                         // is reported as an error rather than booked.
-                        cut = Convert.ToString(pgms.GetValue(1, 1)).ToUpper();
+                        cut = Convert.ToString(rowValues.GetValue(1, 1)).ToUpper();
 
 
 
@@ -258,7 +257,7 @@ namespace TVAMS.BusinessServices.UCController
                         {
                             // Each non-empty day cell is upper-cased, and each character in it is
                             // processed as one spot request.
-                            pos = Convert.ToString(pgms.GetValue(1, i + 4)).ToUpper();
+                            pos = Convert.ToString(rowValues.GetValue(1, i + 4)).ToUpper();
 
                             // The date is built from the loop day, so it always falls inside the
                             // booking's month.
@@ -289,7 +288,7 @@ namespace TVAMS.BusinessServices.UCController
                                         if (date < TVAMSContext.GetToday())
                                         {
                                             bookSpot = false;
-                                            msg = string.Format("Thời gian book của spot nhỏ hơn thời gian hiện tại", new object[0]);
+                                            msg = "Thời gian book của spot nhỏ hơn thời gian hiện tại";
 
                                         }
                                         else
