@@ -192,7 +192,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     // Columns 34 and 35 hold the priority counts filled in by
                     // GetDailySchOrdsOfDate. Column 33 is read again here because the percentage
                     // needs it.
-                    if (rowLength > 34 && rowLength > 35 && rowLength >33)
+                    if (rowLength > 35)
                     {
                         dsc.SpotUT = DBToVarConverter.ToInt32(table[i][34]);
                         dsc.SpotUTF = DBToVarConverter.ToInt32(table[i][35]);
@@ -206,7 +206,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                         }
                         else
                         {
-                            dsc.Phantramspotuutien = 0 + "%";
+                            dsc.Phantramspotuutien = "0%";
                         }
                     }
                     list.Add(dsc);
@@ -259,7 +259,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
                     // table and are still unpacked.
                     if (table[i] == null || table[i].Length <= 35)
                     {
-                        Console.WriteLine("Error: table[{i}] is null or does not have enough columns.");
+                        Console.WriteLine($"Error: table[{i}] is null or does not have enough columns.");
                         continue;
                     }
 
@@ -294,7 +294,7 @@ namespace TVAMS.BusinessServices.BusinessObjects
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Exception occurred: {ex.Message}");
+                Console.WriteLine($"Exception occurred: {ex.Message}");
                 Console.WriteLine(ex.StackTrace);
                 return new List<DailySchedulerOrderModel>();
             }
