@@ -31,7 +31,7 @@ namespace TVAMS.PresentationServices.Forms
         /// en-US. Load restores it once the comparison is done.
         /// </summary>
         private string langue = Thread.CurrentThread.CurrentCulture.ToString();
-        private Color rowColo;
+        private Color rowColor;
 
         public DoiChieuTNSThang()
         {
@@ -54,13 +54,13 @@ namespace TVAMS.PresentationServices.Forms
             lblDuration.BackColor = Color.GreenYellow;
             lblPopup.BackColor = Color.SaddleBrown;
             lblTitle.Text = "Đối Chiếu lịch từ ngày " + StartDate + " Đến Ngày " + EndDate;
-            OpenFileDialog sfd = new OpenFileDialog();
-            sfd.Filter = "Excel files (*.xls)|*.xls";
-            sfd.DefaultExt = "xls";
-            if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Excel files (*.xls)|*.xls";
+            dialog.DefaultExt = "xls";
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 lblPleaseWait.Visible = true;
-                if (this.ReadFromExcel(sfd.FileName, "TeltaTor 19 - Vie DRAMAS"))
+                if (this.ReadFromExcel(dialog.FileName, "TeltaTor 19 - Vie DRAMAS"))
                 {
                     // The passes must run in this order. Each later pass only looks at rows that
                     // earlier passes left at a given colour, mostly 0 (unmatched), so reordering
@@ -209,7 +209,7 @@ namespace TVAMS.PresentationServices.Forms
                 }
                 catch
                 {
-                    MessageBox.Show("L\x1ed7i convert duration", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Lỗi convert duration", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
                 if (durationTvams == durationTns)
@@ -251,7 +251,7 @@ namespace TVAMS.PresentationServices.Forms
             }
             catch
             {
-                MessageBox.Show("L\x1ed7i convert Position", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Lỗi convert Position", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }
@@ -267,7 +267,7 @@ namespace TVAMS.PresentationServices.Forms
             _datasourceTNS.Columns.Add("Duration");
             _datasourceTNS.Columns.Add("Có Phát");
             _datasourceTNS.Columns.Add("isCheck");
-            _datasourceTNS.Columns.Add(("Ghi Chú"));
+            _datasourceTNS.Columns.Add("Ghi Chú");
             _datasourceTNS.Columns.Add("Start Time");
 
             _datasourceTNS.Columns.Add("Color", typeof(int));
@@ -285,7 +285,7 @@ namespace TVAMS.PresentationServices.Forms
                 _datasourceTVAMS.Tables[0].Columns.Add("STT");
                 _datasourceTVAMS.Tables[0].Columns.Add("Có Phát");
                 _datasourceTVAMS.Tables[0].Columns.Add("Color", typeof(int));
-                _datasourceTVAMS.Tables[0].Columns.Add(("Ghi Chú"));
+                _datasourceTVAMS.Tables[0].Columns.Add("Ghi Chú");
                 _datasourceTVAMS.Tables[0].Columns.Add("Đúng");
                 _datasourceTVAMS.Tables[0].Columns["Color"].ColumnMapping = MappingType.Hidden;
             }
@@ -432,46 +432,46 @@ namespace TVAMS.PresentationServices.Forms
                 // Duration, 7 N/A, 8 pop-up.
                 if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 0)
                 {
-                    rowColo = Color.Yellow;
+                    rowColor = Color.Yellow;
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 1)
                 {
-                    rowColo = Color.White;
+                    rowColor = Color.White;
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 2)
                 {
-                    rowColo = Color.FromArgb(51, 204, 255);
+                    rowColor = Color.FromArgb(51, 204, 255);
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 3)
                 {
-                    rowColo = Color.SlateBlue;
+                    rowColor = Color.SlateBlue;
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 4)
                 {
-                    rowColo = Color.Green;
+                    rowColor = Color.Green;
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 5)
                 {
-                    rowColo = Color.Salmon;
+                    rowColor = Color.Salmon;
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 6)
                 {
-                    rowColo = Color.GreenYellow;
+                    rowColor = Color.GreenYellow;
 
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 7)
                 {
-                    rowColo = Color.Silver;
+                    rowColor = Color.Silver;
 
                 }
                 else if (int.Parse(_datasourceTVAMS.Tables[0].Rows[index]["Color"].ToString()) == 8)
                 {
-                    rowColo = Color.SaddleBrown;
+                    rowColor = Color.SaddleBrown;
 
                 }
-                // rowColo is a shared field, so a code outside 0 to 8 keeps the colour of the
+                // rowColor is a shared field, so a code outside 0 to 8 keeps the colour of the
                 // previously styled row.
-                e.Appearance.BackColor = rowColo;
+                e.Appearance.BackColor = rowColor;
 
             }
             catch
@@ -494,44 +494,44 @@ namespace TVAMS.PresentationServices.Forms
                 // together.
                 if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 0)
                 {
-                    rowColo = Color.Yellow;
+                    rowColor = Color.Yellow;
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 1)
                 {
-                    rowColo = Color.White;
+                    rowColor = Color.White;
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 2)
                 {
-                    rowColo = Color.FromArgb(51, 204, 255);
+                    rowColor = Color.FromArgb(51, 204, 255);
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 3)
                 {
-                    rowColo = Color.SlateBlue;
+                    rowColor = Color.SlateBlue;
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 4)
                 {
-                    rowColo = Color.Green;
+                    rowColor = Color.Green;
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 5)
                 {
-                    rowColo = Color.Salmon;
+                    rowColor = Color.Salmon;
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 6)
                 {
-                    rowColo = Color.GreenYellow;
+                    rowColor = Color.GreenYellow;
 
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 7)
                 {
-                    rowColo = Color.Silver;
+                    rowColor = Color.Silver;
 
                 }
                 else if (int.Parse(_datasourceTNS.Rows[index]["Color"].ToString()) == 8)
                 {
-                    rowColo = Color.SaddleBrown;
+                    rowColor = Color.SaddleBrown;
 
                 }
-                e.Appearance.BackColor = rowColo;
+                e.Appearance.BackColor = rowColor;
 
             }
             catch
@@ -551,17 +551,17 @@ namespace TVAMS.PresentationServices.Forms
             {
                 int index = 1;
                 _datasourceTVAMS.Tables[0].Rows[0]["SpotOrd"] = index;
-                string block = GetSubBlock(0);
+                string adCode = GetAdCode(0);
                 for (int i = 1; i < _datasourceTVAMS.Tables[0].Rows.Count; i++)
                 {
-                    if (GetSubBlock(i) == block)
+                    if (GetAdCode(i) == adCode)
                     {
                         index++;
                     }
                     else
                     {
                         index = 1;
-                        block = GetSubBlock(i);
+                        adCode = GetAdCode(i);
                     }
                     _datasourceTVAMS.Tables[0].Rows[i]["SpotOrd"] = index;
                 }
@@ -575,10 +575,10 @@ namespace TVAMS.PresentationServices.Forms
                 int index = 1;
                 bool t = true;
                 _datasourceTVAMS.Tables[0].Rows[0]["SpotOrd"] = index;
-                string block = GetSubBlock(0);
+                string adCode = GetAdCode(0);
                 for (int i = 1; i < _datasourceTVAMS.Tables[0].Rows.Count; i++)
                 {
-                    if (GetSubBlock(i) == block)
+                    if (GetAdCode(i) == adCode)
                     {
                         index++;
                         if (index == 2)
@@ -594,12 +594,12 @@ namespace TVAMS.PresentationServices.Forms
                     else
                     {
                         index = 1;
-                        block = GetSubBlock(i);
+                        adCode = GetAdCode(i);
                         t = true;
                     }
                     if (i + 1 < _datasourceTVAMS.Tables[0].Rows.Count)
                     {
-                        if (GetSubBlock(i + 1) != block)
+                        if (GetAdCode(i + 1) != adCode)
                         {
                             index = 1;
                         }
@@ -610,10 +610,9 @@ namespace TVAMS.PresentationServices.Forms
                 gridView1.RefreshData();
             }
         }
-        private string GetSubBlock(int rowHandle)
+        private string GetAdCode(int rowHandle)
         {
-            var adCode = _datasourceTVAMS.Tables[0].Rows[rowHandle]["AdCode"].ToString();
-            return adCode.ToString();
+            return _datasourceTVAMS.Tables[0].Rows[rowHandle]["AdCode"].ToString();
         }
 
         /// <summary>
@@ -1039,8 +1038,7 @@ namespace TVAMS.PresentationServices.Forms
                 EditCampaign f = new EditCampaign();
                 f.txtoldCampagin = oldCampaign;
                 
-                List<string> cpgTNsFasle = getCampaignTNSfalse();
-                f._dataCampaignTNS = cpgTNsFasle;
+                f._dataCampaignTNS = getCampaignTNSfalse();
                 f.tapeCode = tapeCode;
                 f.ShowDialog();
                 // The grids are recomputed only when isSuccess is true. It is static, so its value
