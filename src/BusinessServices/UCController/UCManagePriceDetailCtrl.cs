@@ -22,25 +22,25 @@ namespace TVAMS.BusinessServices.UCController
         /// </summary>
         public override bool Update(ObjectDTO obj)
         {
-            TVAMS.BusinessServices.BusinessRuleServices.PriceDetail price = new TVAMS.BusinessServices.BusinessRuleServices.PriceDetail(obj);
-            if (price.Update())
+            TVAMS.BusinessServices.BusinessRuleServices.PriceDetail priceDetail = new TVAMS.BusinessServices.BusinessRuleServices.PriceDetail(obj);
+            if (priceDetail.Update())
                 return true;
             else
             {
-                _validationErrors = price.ValidationErrors;
+                _validationErrors = priceDetail.ValidationErrors;
                 return false;
             }
         }
 
         public override bool Add(ObjectDTO obj)
         {
-            TVAMS.BusinessServices.BusinessRuleServices.PriceDetail price = new TVAMS.BusinessServices.BusinessRuleServices.PriceDetail(obj);
+            TVAMS.BusinessServices.BusinessRuleServices.PriceDetail priceDetail = new TVAMS.BusinessServices.BusinessRuleServices.PriceDetail(obj);
 
-            if (price.Save())
+            if (priceDetail.Save())
                 return true;
             else
             {
-                _validationErrors = price.ValidationErrors;
+                _validationErrors = priceDetail.ValidationErrors;
                 return false;
             }
         }

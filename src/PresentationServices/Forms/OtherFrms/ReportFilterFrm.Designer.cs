@@ -372,7 +372,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             this.checkEdit_Contract.Location = new System.Drawing.Point(10, 150);
             this.checkEdit_Contract.Size = new System.Drawing.Size(110, 22);
             this.checkEdit_Contract.Text = "Hợp đồng";
-            this.checkEdit_Contract.CheckedChanged += new System.EventHandler(this.checkEdit1_CheckedChanged);
+            this.checkEdit_Contract.CheckedChanged += new System.EventHandler(this.checkEdit_Contract_CheckedChanged);
             // 
             // buttonEditUserCtrl_Contract
             // 

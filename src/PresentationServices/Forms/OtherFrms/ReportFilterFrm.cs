@@ -345,7 +345,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
         {
         }
 
-        private void checkEdit1_CheckedChanged(object sender, EventArgs e)
+        private void checkEdit_Contract_CheckedChanged(object sender, EventArgs e)
         {
             this.buttonEditUserCtrl_Contract.Enabled = this.checkEdit_Contract.Checked;
         }
